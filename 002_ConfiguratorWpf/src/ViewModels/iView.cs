@@ -1,0 +1,9 @@
+using System.Windows;
+
+namespace ConfiguratorWpf.ViewModels
+{
+  public interface IView
+  {
+    Window Window { get; }
+  }
+}
