@@ -519,7 +519,9 @@ namespace Configurator
 
         Lower,
 
-        LowerOrEquals
+        LowerOrEquals,
+
+        OID
     }
 
     public enum LogicalOperation

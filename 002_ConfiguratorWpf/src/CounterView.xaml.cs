@@ -7,6 +7,7 @@ using System.Text.RegularExpressions;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using ConfiguratorWpf.ViewModels;
 
 namespace ConfiguratorWpf
 {

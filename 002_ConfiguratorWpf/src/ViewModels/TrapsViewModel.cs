@@ -177,7 +177,7 @@ namespace ConfiguratorWpf.ViewModels
                 To = DateTime.Today.AddHours(20),
                 Oid = oid,
                 DaysEnum = WeekDaysEnum.Monday | WeekDaysEnum.Tuesday | WeekDaysEnum.Wednesday | WeekDaysEnum.Thursday | WeekDaysEnum.Friday,
-                Operation = LogicalOperation.AND,
+                Operation = LogicalOperation.And,
                 Timeout = 20000
             };
             // Each new trap starts with exactly one condition, so the condition list shown for it
