@@ -52,7 +52,7 @@ namespace ConfiguratorWpf
 
         private void TreeView_OnSelectedItemChanged(object sender, RoutedPropertyChangedEventArgs<object> e)
         {
-            var listener = DataContext as ITreeViewListener;
+            var listener = ((FrameworkElement)sender).DataContext as ITreeViewListener;
             if (listener != null)
             {
                 listener.SelectionChanged(e.OldValue, e.NewValue);

@@ -7,7 +7,7 @@ namespace ConfiguratorWpf.ViewModels
     using System.Windows.Input;
     using Configurator;
     using GalaSoft.MvvmLight;
-    using GalaSoft.MvvmLight.Command;
+    using GalaSoft.MvvmLight.CommandWpf;
     using GalaSoft.MvvmLight.Messaging;
 
     // Вкладка счётчиков.

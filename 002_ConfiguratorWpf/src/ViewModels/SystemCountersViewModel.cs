@@ -17,7 +17,7 @@ using System.Windows;
 using System.Windows.Input;
 using Configurator;
 using GalaSoft.MvvmLight;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight.Messaging;
 using ConfiguratorWpf.Properties;
 
@@ -288,7 +288,7 @@ namespace ConfiguratorWpf.ViewModels
         /// </summary>
         public void SelectionChanged(object oldValue, object newValue)
         {
-            var newType = newValue.GetType();
+            var newType = newValue?.GetType();
             if (newType == typeof(PerformanceCategoryWrapper))
             {
                 var category = (PerformanceCategoryWrapper)newValue;

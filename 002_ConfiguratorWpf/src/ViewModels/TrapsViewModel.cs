@@ -12,7 +12,7 @@ using System.Linq;
 using Configurator;
 using GalaSoft.MvvmLight;
 using System.Windows.Input;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using ConfiguratorWpf.Properties;
 
 namespace ConfiguratorWpf.ViewModels
@@ -143,7 +143,7 @@ namespace ConfiguratorWpf.ViewModels
                 PerfCounterKey =
                     m_configurator != null && m_configurator.Counters.Any()
                         ? m_configurator.Counters.FirstOrDefault().Key
-                        : Resources.TrapsViewModel_DefaultTrapName,
+                        : Resources.TrapsViewModel_DefaultPerfCounterKey,
                 ConditionType = ConditionType.OID,
                 Value = "0"
             };
