@@ -40,6 +40,18 @@ namespace ConfiguratorTests
         }
 
         [Fact]
+        public void SearchingFilter_SetBeforeTheCountersAreLoaded_AppliesToThemOnceLoaded()
+        {
+            var viewModel = new SystemCountersViewModel();
+
+            viewModel.SearchingFilter = "PROCESSOR time";
+            viewModel.CategoryWrappers = m_viewModel.CategoryWrappers;
+
+            Assert.Contains(viewModel.CategoryWrappers, wrapper => wrapper.Category.CategoryName == "Processor");
+            Assert.True(viewModel.CategoryWrappers.Count() < m_viewModel.CategoryWrappers.Count());
+        }
+
+        [Fact]
         public void SelectionChanged_FollowsTheTreeSelection()
         {
             var processor = Processor;

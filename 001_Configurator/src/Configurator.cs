@@ -97,17 +97,19 @@ namespace Configurator
 
             GetEnglishCounters(perfLibBaseKey);
             GetLocalizeCounters(perfLibBaseKey);
+            perfLibBaseKey.Close();
         }
 
         private static void GetLocalizeCounters(RegistryKey vmsBaseKey)
         {
-            var localizeCountersKey = vmsBaseKey.OpenSubKey("CurrentLanguage", true);
+            var localizeCountersKey = vmsBaseKey.OpenSubKey("CurrentLanguage");
             if (localizeCountersKey == null)
             {
                 return;
             }
 
             string[] allLocalizeValuesCounter = (string[])localizeCountersKey.GetValue("Counter");
+            localizeCountersKey.Close();
 
             for (int i = 1; i < allLocalizeValuesCounter.Length; i += 2)
             {
@@ -130,13 +132,14 @@ namespace Configurator
 
         private static void GetEnglishCounters(RegistryKey vmsBaseKey)
         {
-            var englishCountersKey = vmsBaseKey.OpenSubKey("009", true);
+            var englishCountersKey = vmsBaseKey.OpenSubKey("009");
             if (englishCountersKey == null)
             {
                 return;
             }
 
             var allEnglishValuesCounter = (string[])englishCountersKey.GetValue("Counter");
+            englishCountersKey.Close();
 
             for (int i = 1; i < allEnglishValuesCounter.Length; i += 2)
             {

@@ -46,7 +46,7 @@ namespace ConfiguratorWpf
         /// </summary>
         private static bool IsTextOid(string str)
         {
-            var regex = new Regex("[^0-9|\\.]");
+            var regex = new Regex("[^0-9\\.]");
             return regex.IsMatch(str);
         }
 

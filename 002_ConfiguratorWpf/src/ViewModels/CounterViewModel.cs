@@ -267,6 +267,10 @@ namespace ConfiguratorWpf.ViewModels
             {
                 SelectedCounter = CounterList.First();
             }
+            else
+            {
+                SelectedCounter = null;
+            }
 
             UpdateCategoryList();
         }
@@ -315,7 +319,7 @@ namespace ConfiguratorWpf.ViewModels
         {
             if (counter.Oid.StartsWith(Prefix))
             {
-                counter.Oid = counter.Oid.Replace(Prefix, string.Empty).TrimStart('.');
+                counter.Oid = counter.Oid.Substring(Prefix.Length).TrimStart('.');
             }
 
             CounterList.Add(counter);
@@ -358,7 +362,7 @@ namespace ConfiguratorWpf.ViewModels
             }
 
             m_categoryList = lookup;
-            RaisePropertyChanged("CategoryList");
+            UpdateFilteredCategory();
         }
 
         /// <summary>

@@ -50,6 +50,9 @@ namespace ConfiguratorWpf.ViewModels
         // Команда сохранения открытых конфигураторов.
         private RelayCommand m_saveCommand;
 
+        // Закрыть окно, когда сохранение закончится.
+        private bool m_closeAfterSave;
+
         /// <summary>
         /// Основное вью главного окна.
         /// </summary>
@@ -187,7 +190,10 @@ namespace ConfiguratorWpf.ViewModels
 
             if (result == MessageBoxResult.Yes)
             {
+                // Окно закроется в конце сохранения, иначе приложение завершится раньше записи файлов.
+                m_closeAfterSave = true;
                 Save();
+                return;
             }
             
             m_view.Window.Close();
@@ -378,14 +384,15 @@ namespace ConfiguratorWpf.ViewModels
         /// <param name="task">Операция по сохранению.</param>
         private void EndSave(Task task)
         {
-            ReInit();
-
             if (task.Exception != null)
             {
                 MessageBox.Show(m_view.Window, Properties.Resources.MainWindowViewModel_FileNotSaved, Properties.Resources.MainWindowViewModel_Saving);
                 IsBusy = false;
+                m_closeAfterSave = false;
                 return;
             }
+
+            ReInit();
 
             BusyContent = Properties.Resources.MainWindowViewModel_RestartingService;
 
@@ -398,27 +405,28 @@ namespace ConfiguratorWpf.ViewModels
         /// </summary>
         public static void BeginRestartService()
         {
-            var service = new ServiceController("SNMP");
-
-            // Время выделяется На всю операцию.
-            var timeout = Settings.Default.SnmpServiceTimeout;
-
-            var start = Environment.TickCount;
-
-            var timeSpan = TimeSpan.FromMilliseconds(timeout);
-
-            if (service.Status != ServiceControllerStatus.Stopped)
+            using (var service = new ServiceController("SNMP"))
             {
-                service.Stop();
-                service.WaitForStatus(ServiceControllerStatus.Stopped, timeSpan);    
+                // Время выделяется На всю операцию.
+                var timeout = Settings.Default.SnmpServiceTimeout;
+
+                var start = Environment.TickCount;
+
+                var timeSpan = TimeSpan.FromMilliseconds(timeout);
+
+                if (service.Status != ServiceControllerStatus.Stopped)
+                {
+                    service.Stop();
+                    service.WaitForStatus(ServiceControllerStatus.Stopped, timeSpan);    
+                }
+
+                var stop = Environment.TickCount;
+
+                timeSpan = TimeSpan.FromMilliseconds(timeout - (stop - start));
+
+                service.Start();
+                service.WaitForStatus(ServiceControllerStatus.Running, timeSpan);
             }
-
-            var stop = Environment.TickCount;
-
-            timeSpan = TimeSpan.FromMilliseconds(timeout - (stop - start));
-
-            service.Start();
-            service.WaitForStatus(ServiceControllerStatus.Running, timeSpan);
         }
 
         /// <summary>
@@ -431,6 +439,11 @@ namespace ConfiguratorWpf.ViewModels
             if (task.Exception != null)
             {
                 MessageBox.Show(m_view.Window, Properties.Resources.MainWindowViewModel_ServiceFail, Properties.Resources.MainWindowViewModel_RestartingService);
+            }
+
+            if (m_closeAfterSave)
+            {
+                m_view.Window.Close();
             }
         }
     }

@@ -74,8 +74,8 @@ namespace ConfiguratorWpf.ViewModels
 
         /// <summary>
         /// Returns the filtered copy whenever SearchingFilter is non-empty, otherwise the full
-        /// list. Setting replaces only the full list; the filtered copy is rebuilt only when
-        /// SearchingFilter changes.
+        /// list. Setting replaces the full list and rebuilds the filtered copy from it, so a filter
+        /// typed before loading finished applies to the loaded list.
         /// </summary>
         public IEnumerable<PerformanceCategoryWrapper> CategoryWrappers
         {
@@ -91,6 +91,7 @@ namespace ConfiguratorWpf.ViewModels
             set
             {
                 m_categoryWrappers = value;
+                UpdateFiltredList();
                 RaisePropertyChanged(() => CategoryWrappers);
             }
         }
@@ -103,7 +104,7 @@ namespace ConfiguratorWpf.ViewModels
         /// </summary>
         private void UpdateFiltredList()
         {
-            if (string.IsNullOrEmpty(SearchingFilter))
+            if (string.IsNullOrEmpty(SearchingFilter) || m_categoryWrappers == null)
             {
                 return;
             }
