@@ -100,9 +100,9 @@ namespace Configurator
             perfLibBaseKey.Close();
         }
 
-        private static void GetLocalizeCounters(RegistryKey vmsBaseKey)
+        private static void GetLocalizeCounters(RegistryKey perfLibBaseKey)
         {
-            var localizeCountersKey = vmsBaseKey.OpenSubKey("CurrentLanguage");
+            var localizeCountersKey = perfLibBaseKey.OpenSubKey("CurrentLanguage");
             if (localizeCountersKey == null)
             {
                 return;
@@ -130,9 +130,9 @@ namespace Configurator
             }
         }
 
-        private static void GetEnglishCounters(RegistryKey vmsBaseKey)
+        private static void GetEnglishCounters(RegistryKey perfLibBaseKey)
         {
-            var englishCountersKey = vmsBaseKey.OpenSubKey("009");
+            var englishCountersKey = perfLibBaseKey.OpenSubKey("009");
             if (englishCountersKey == null)
             {
                 return;
@@ -227,8 +227,7 @@ namespace Configurator
 
             foreach (var condition in Configurator.Traps.SelectMany(trap => trap.Conditions))
             {
-                var condition1 = condition;
-                condition.SetCounter(Configurator.Counters.FirstOrDefault(f => f.Key.Equals(condition1.PerfCounterKey)));
+                condition.SetCounter(Configurator.Counters.FirstOrDefault(f => f.Key.Equals(condition.PerfCounterKey)));
             }
 
             m_filename = filename;
@@ -494,7 +493,7 @@ namespace Configurator
             {
                 days.Add(new XElement("DayOfWeek", "Sunday"));
             }
-            return days.Select(s => s).ToArray<object>();
+            return days.ToArray<object>();
         }
 
         private static object[] GetConditions(IEnumerable<Condition> conditions)
