@@ -109,21 +109,21 @@ namespace ConfiguratorWpf.ViewModels
                 return;
             }
 
-            List<PerformanceCategoryWrapper> newCounters = new List<PerformanceCategoryWrapper>();
+            List<PerformanceCategoryWrapper> newCategories = new List<PerformanceCategoryWrapper>();
             foreach (var wrapper in m_categoryWrappers)
             {
-                var newCategories =
+                var newCounters =
                     wrapper.Counters.Where(
                         counter =>
                             counter.CounterName.Contains(SearchingFilter, StringComparison.InvariantCultureIgnoreCase))
                         .ToArray();
-                if (newCategories.Length > 0)
+                if (newCounters.Length > 0)
                 {
-                    newCounters.Add(new PerformanceCategoryWrapper(wrapper, newCategories));
+                    newCategories.Add(new PerformanceCategoryWrapper(wrapper, newCounters));
                 }
             }
 
-            m_filteredCategoryWrappers = newCounters;
+            m_filteredCategoryWrappers = newCategories;
         }
 
 
@@ -242,8 +242,7 @@ namespace ConfiguratorWpf.ViewModels
             {
                 // Result rethrows a fault of the reading task wrapped in AggregateException; the
                 // catch then leaves CategoryWrappers as it was.
-                var performanceCounterCategories = task.Result;
-                CategoryWrappers = performanceCounterCategories;
+                CategoryWrappers = task.Result;
             }
             catch (Exception)
             {
