@@ -204,8 +204,7 @@ namespace ConfiguratorWpf.ViewModels
         {
             var strings = oid.Split('.');
             strings[strings.Length - 2] = (int.Parse(strings[strings.Length - 2]) + 1).ToString();
-            var result = string.Join(".", strings);
-            return result;
+            return string.Join(".", strings);
         }
 
         private bool CanRemoveTrap()
