@@ -10,7 +10,7 @@ namespace ConfiguratorWpf.ViewModels
         /// <summary>
         /// Счётчик.
         /// </summary>
-        private Counter m_counter;
+        private readonly Counter m_counter;
 
         /// <summary>
         /// Флаг для UI
@@ -33,10 +33,6 @@ namespace ConfiguratorWpf.ViewModels
             get
             {
                 return m_counter;
-            }
-            set
-            {
-                m_counter = value;
             }
         }
 
